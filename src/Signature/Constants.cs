@@ -97,6 +97,8 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
             public const string MechanicalProcess = "adapt:mechanicalprocess";
             public const string Equilibration = "adapt:equilibration";
             public const string StateChange = "adapt:StateChange";
+            public const string Activity = "adapt:Activity";
+            public const string SettingsCollection = "adapt:Settings";
             /// <summary>
             /// OntologyType and SignatureType have no DiscriminatorType enum member, so they are
             /// used only as raw strings.

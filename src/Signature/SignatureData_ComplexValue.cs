@@ -15,7 +15,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
         [JsonProperty("value", NullValueHandling = NullValueHandling.Ignore)]
         public object Value { get; set; }
 
-        public override SignatureEnum.DiscriminatorDataType DataType =>
+        public override SignatureEnum.DiscriminatorDataType Type =>
             SignatureEnum.DiscriminatorDataType.jsonobject;
     }
 }

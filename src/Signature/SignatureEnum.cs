@@ -53,7 +53,13 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
             /// fixed if they are stored.
             /// </summary>
             [EnumMember(Value = Constants.DiscriminatorTypeConstant.Usage)]
-            Usage = 11
+            Usage = 11,
+
+            [EnumMember(Value = Constants.DiscriminatorTypeConstant.Activity)]
+            ActivitySpecification = 12,
+
+            [EnumMember(Value = Constants.DiscriminatorTypeConstant.SettingsCollection)]
+            SettingsSpecification = 13
         }
         /// <summary>
         /// The member names are lower-case and match the terms, but the attribute value is still
