@@ -28,7 +28,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             var typeTag = tJObj.Value.ToString();
             // Type.GetType without an assembly name searches only the calling assembly and
             // mscorlib, so the target classes must live there.
-            var itemType = Type.GetType($"{typeof(ActivityBase).Namespace}." + typeTag.Replace("adapt:", "")+ "SignatureItem");
+            var itemType = Type.GetType($"{typeof(ActivityBase).Namespace}." + typeTag.Replace("adapt:", "")+ "SignatureItem", false, true);
             var activity = Activator.CreateInstance(itemType) as ActivityBase;
 
             serializer.Populate(jObj.CreateReader(), activity);

@@ -26,7 +26,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             var tJObj = jObj.Property("@type");
             if (tJObj == null) throw new ArgumentNullException(jObj.ToString());
             var typeTag = tJObj.Value.ToString();
-            var itemType = Type.GetType($"{typeof(SignatureItemBase).Namespace}." + typeTag.Replace("adapt:", "")+ "SignatureItem");
+            var itemType = Type.GetType($"{typeof(SignatureItemBase).Namespace}." + typeTag.Replace("adapt:", "")+ "SignatureItem", false, true);
 
             var item = Activator.CreateInstance(itemType) as SignatureItemBase;
 
