@@ -53,6 +53,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             {
                 // Deserializing collects converter or setting errors in _errors; these are merged
                 // with the schema messages into one result.
+                this._errors.Clear();
                 var objSP = JsonConvert.DeserializeObject<SignaturePacket>(jsonString, _jsonDeSerializerSettings);
                 if(this._errors.Count > 0)
                 {

@@ -12,7 +12,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
 {
     public class ReadingTests
     {
-        private const string Document = """
+        internal const string Document = """
             {
               "@context": [ "https://example.org/context",
                 { "adapt": "https://example.org/adapt#", "spec": "https://example.org/spec/" },
