@@ -38,7 +38,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
             }
             """;
 
-        private static T Read<T>(string json) => JsonConvert.DeserializeObject<T>(json, SignatureJsonConverter.Singleton,
+        internal static T Read<T>(string json) => JsonConvert.DeserializeObject<T>(json, SignatureJsonConverter.Singleton,
             SignatureDataConverter.Singleton, SignatureContentConverter.Singleton, SignatureActivityConverter.Singleton);
 
         [Fact]

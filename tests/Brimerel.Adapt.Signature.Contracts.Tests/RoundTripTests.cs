@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brimerel.Adapt.Signature.Contracts.SerializationHelper;
 using Brimerel.Adapt.Signature.Contracts.Signature;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -40,8 +39,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
             Assert.Contains("\"adapt:Settings\"", json);
             Assert.Contains("\"rdf:JSON\"", json);
 
-            var read = JsonConvert.DeserializeObject<SignaturePacket>(json, SignatureJsonConverter.Singleton,
-                SignatureDataConverter.Singleton, SignatureContentConverter.Singleton, SignatureActivityConverter.Singleton);
+            var read = ReadingTests.Read<SignaturePacket>(json);
             Assert.Equal("https://example.org/cmd-taxonomy", Assert.IsType<Ontology>(read.Graph[0]).Imports[0]);
             var facets = Assert.IsType<SignatureDoc>(read.Graph[1]).Facet;
             Assert.Equal(SignatureEnum.DeviceStateChange.running, Assert.IsType<EventSignatureItem>(facets[0]).InState);
