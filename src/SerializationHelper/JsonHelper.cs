@@ -32,7 +32,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             var bIsValid = false;
             if (_schema == null)
             {
-                var assembly = GetType().Assembly;
+                var assembly = typeof(JsonHelper).Assembly;
                 using (var sr = assembly.GetManifestResourceStream(assembly.GetName().Name + ".Asset." + "general_signature_schema.json"))
                 using (var streamReader = new StreamReader(sr))
                 using (var jreader = new JsonTextReader(streamReader))
@@ -66,6 +66,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             {
                 // Any exception replaces all earlier messages with its own.
                 errorMessage = new List<string>() { exp.Message };
+                bIsValid = false;
             }
             validationErros = errorMessage;
 

@@ -28,6 +28,15 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
             Assert.Empty(errors);
 
             Assert.Throws<JsonReaderException>(() => helper.ValidateJsonString("{\"@context\": [", out errors));
+
+            // A base whose deserializer lets errors through: the thrown error makes the result invalid.
+            Assert.False(new HelperWithoutErrorHandler().ValidateJsonString("{\"@context\": [], \"@graph\": [ { \"@type\": \"adapt:Nothing\" } ]}", out errors));
+            Assert.Equal(new[] { "Value cannot be null. (Parameter 'type')" }, errors);
+        }
+
+        private class HelperWithoutErrorHandler : JsonHelper
+        {
+            public HelperWithoutErrorHandler() { _jsonDeSerializerSettings.Error = null; }
         }
     }
 }
