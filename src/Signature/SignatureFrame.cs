@@ -24,7 +24,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
             // Resolved as "<assembly name>.Asset.signature_frame.json", so the file must stay an
             // embedded resource in an Asset folder of this assembly.
             const string SIGNATURE_FRAME_FILE_NAME = "signature_frame.json";
-            var assembly = GetType().Assembly;
+            var assembly = typeof(SignatureFrame).Assembly;
             using (var sr = assembly.GetManifestResourceStream(assembly.GetName().Name + ".Asset." + SIGNATURE_FRAME_FILE_NAME))
             using (var streamReader = new StreamReader(sr))
             using (var jreader = new JsonTextReader(streamReader))
@@ -264,9 +264,8 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
             foreach (var item in context)
             {
                 var prefix = item.Key;
-                // Only string values get quoted here; objects and other tokens are written with
-                // their ToString form.
-                var value = item.Value.Type == JTokenType.String ? $"\"{item.Value}\"" : item.Value;
+                // Only string values get quoted here; objects and other tokens are written as JSON.
+                var value = item.Value.Type == JTokenType.String ? $"\"{item.Value}\"" : item.Value.ToString(Formatting.None);
                 // An empty key means the entry was a bare value, so it is written without a name
                 // and without braces.
                 if (string.IsNullOrEmpty(prefix))

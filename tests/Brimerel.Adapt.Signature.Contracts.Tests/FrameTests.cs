@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Brimerel.Adapt.Signature.Contracts.Signature;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -26,6 +27,9 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
             var context = Assert.IsType<JArray>(JObject.Parse(frame.GetContextString())["@context"]);
             Assert.Equal("https://example.org/adapt/context.jsonld", context[0]);
             Assert.Equal("https://example.org/abc/", context[1]["abc-spec"]);
+
+            var entry = new Dictionary<string, JToken> { ["@protected"] = true, ["@vocab"] = JValue.CreateNull(), ["@version"] = 1.1 };
+            Assert.True(JToken.DeepEquals(new JObject(entry.Select(e => new JProperty(e.Key, e.Value))), JObject.Parse(frame.GetContextString(entry))));
         }
 
         [Fact]
@@ -53,6 +57,9 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
             Assert.Equal("nope:Event", frame.ExpandedIri("nope:Event"));
             Assert.Equal("Event", frame.ExpandedIri("Event"));
             Assert.NotEqual(frame.Ontology.Id, new SignatureFrame().Ontology.Id);
+            Assert.Equal("https://example.org/adapt#", new DerivedFrame().GetContextValue("adapt"));
         }
+
+        private class DerivedFrame : SignatureFrame { }
     }
 }
