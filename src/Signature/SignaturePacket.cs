@@ -26,7 +26,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
                     // terms and bare context addresses are not captured.
                     var regex = new Regex("\"([^\"]+)\"\\s*:\\s*\"([^\"]+)\"", RegexOptions.Compiled);
 
-                    foreach (var context in Context)
+                    foreach (var context in Context ?? new List<object>())
                     {
                         foreach (var match in regex.Matches(context.ToString()))
                         {

@@ -96,6 +96,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Tests
 
             var bare = new SignaturePacket { Graph = new List<ISignatureContent> { new Ontology { Imports = new List<string> { "urn:x" } } } };
             Assert.Equal("", bare.ToxUrl);
+            Assert.Empty(bare.ContextMap);
         }
     }
 }
