@@ -33,7 +33,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             if (_schema == null)
             {
                 var assembly = typeof(JsonHelper).Assembly;
-                using (var sr = assembly.GetManifestResourceStream(assembly.GetName().Name + ".Asset." + "general_signature_schema.json"))
+                using (var sr = assembly.GetManifestResourceStream(assembly.GetName().Name + ".Asset.general_signature_schema.json"))
                 using (var streamReader = new StreamReader(sr))
                 using (var jreader = new JsonTextReader(streamReader))
                 {
@@ -54,7 +54,7 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
                 // Deserializing collects converter or setting errors in _errors; these are merged
                 // with the schema messages into one result.
                 this._errors.Clear();
-                var objSP = JsonConvert.DeserializeObject<SignaturePacket>(jsonString, _jsonDeSerializerSettings);
+                JsonConvert.DeserializeObject<SignaturePacket>(jsonString, _jsonDeSerializerSettings);
                 if(this._errors.Count > 0)
                 {
                     if (errorMessage == null) errorMessage = new List<string>();
