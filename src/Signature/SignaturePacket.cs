@@ -62,11 +62,11 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
                     _sigUrls = new List<string>();
                     if (Graph != null)
                     {
-                        var Ontology = Graph.Find(x => x.Type == "owl:Ontology") as Ontology;
-                        if (Ontology != null)
+                        var ontology = Graph.Find(x => x.Type == "owl:Ontology") as Ontology;
+                        if (ontology != null)
                         {
                             // Keeps every import whose text does not contain "voc".
-                            _sigUrls = Ontology.Imports.Where(x => !x.ToString().Contains("voc")).Select(x => x.ToString()).ToList();
+                            _sigUrls = ontology.Imports.Where(x => !x.Contains("voc")).ToList();
                         }
                     }
 
@@ -88,10 +88,10 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
                     _toxUrl = "";
                     if (Graph != null)
                     {
-                        var Ontology = Graph.Find(x => x.Type == "owl:Ontology") as Ontology;
-                        if (Ontology != null)
+                        var ontology = Graph.Find(x => x.Type == "owl:Ontology") as Ontology;
+                        if (ontology != null)
                         {
-                            _toxUrl = Ontology.Imports.Where(x => x.ToString().Contains("/cmd-taxonomy")).Select(x => x.ToString()).FirstOrDefault();
+                            _toxUrl = ontology.Imports.Where(x => x.Contains("/cmd-taxonomy")).FirstOrDefault();
                             if (_toxUrl == null) _toxUrl = "";
                         }
                     }
