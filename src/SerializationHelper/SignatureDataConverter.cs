@@ -27,11 +27,10 @@ namespace Brimerel.Adapt.Signature.Contracts.SerializationHelper
             var tJObj = jObj.Property("@type");
             if (tJObj == null) throw new ArgumentNullException(jObj.ToString());
             var typeTag = tJObj.Value.ToString();
-            // A tag without a colon throws IndexOutOfRangeException here; the null-conditional
-            // does not guard the index.
-            var typeTagTemp = typeTag.Split(':')?[1];
+            // A tag without a colon throws IndexOutOfRangeException here.
+            var valueKind = typeTag.Split(':')[1];
             var valueType = typeTag == "rdf:JSON" ? typeof(SignatureData_JsonValue) :
-                Type.GetType($"{typeof(SignatureData_ValueBase).Namespace}.SignatureData_" + typeTagTemp + "Value");
+                Type.GetType($"{typeof(SignatureData_ValueBase).Namespace}.SignatureData_" + valueKind + "Value");
             var jsondata = Activator.CreateInstance(valueType) as SignatureData_ValueBase;
             serializer.Populate(jObj.CreateReader(), jsondata);
             return jsondata;
