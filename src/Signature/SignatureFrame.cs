@@ -42,7 +42,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
                 {
                     // "{GUID}" is replaced once, when the ontology is first read, so every read
                     // from this instance sees the same id; a new frame yields a new id.
-                    var ontologyJson = (_jObject["ontology"]).ToString().Replace("{GUID}", System.Guid.NewGuid().ToString());
+                    var ontologyJson = _jObject["ontology"].ToString().Replace("{GUID}", System.Guid.NewGuid().ToString());
                     _ontology = JsonConvert.DeserializeObject<Ontology>(ontologyJson);
                 }
                 return _ontology;
@@ -64,7 +64,7 @@ namespace Brimerel.Adapt.Signature.Contracts.Signature
                     _contextDictionaryList = new List<Dictionary<string, JToken>>();
                     // Each "@context" entry becomes one dictionary, and the list keeps the file's
                     // order, which GetContextValue relies on.
-                    foreach (var contextObjToken in (_jObject["@context"]))
+                    foreach (var contextObjToken in _jObject["@context"])
                     {
                         var contextDict = new Dictionary<string, JToken>();
 
